@@ -6,9 +6,9 @@ namespace LibreriaVirtual.Models {
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LibreriaVirtualModel", Name="PedidosDetalle")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LibreriaVirtualModel", Name="PedidosDetalle")]
     [global::System.Serializable()]
-    public partial class PedidosDetalle : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class PedidosDetalle : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new PedidosDetalle object.
         /// </summary>
@@ -24,7 +24,7 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public int IdPedido {
             get {
                 return _IdPedido;
@@ -33,7 +33,7 @@ namespace LibreriaVirtual.Models {
                 if (_IdPedido != value) {
                     OnIdPedidoChanging(value);
                     ReportPropertyChanging("IdPedido");
-                    _IdPedido = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IdPedido = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IdPedido");
                     OnIdPedidoChanged();
                 }
@@ -46,7 +46,7 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public int IdDetalle {
             get {
                 return _IdDetalle;
@@ -55,7 +55,7 @@ namespace LibreriaVirtual.Models {
                 if (_IdDetalle != value) {
                     OnIdDetalleChanging(value);
                     ReportPropertyChanging("IdDetalle");
-                    _IdDetalle = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IdDetalle = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IdDetalle");
                     OnIdDetalleChanged();
                 }
@@ -68,7 +68,7 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> IdLibro {
             get {
                 return _IdLibro;
@@ -76,7 +76,7 @@ namespace LibreriaVirtual.Models {
             set {
                 OnIdLibroChanging(value);
                 ReportPropertyChanging("IdLibro");
-                _IdLibro = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IdLibro = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IdLibro");
                 OnIdLibroChanged();
             }
@@ -88,7 +88,7 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> CantidadLibro {
             get {
                 return _CantidadLibro;
@@ -96,7 +96,7 @@ namespace LibreriaVirtual.Models {
             set {
                 OnCantidadLibroChanging(value);
                 ReportPropertyChanging("CantidadLibro");
-                _CantidadLibro = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CantidadLibro = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CantidadLibro");
                 OnCantidadLibroChanged();
             }
@@ -108,7 +108,7 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> CantidadEbook {
             get {
                 return _CantidadEbook;
@@ -116,7 +116,7 @@ namespace LibreriaVirtual.Models {
             set {
                 OnCantidadEbookChanging(value);
                 ReportPropertyChanging("CantidadEbook");
-                _CantidadEbook = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CantidadEbook = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CantidadEbook");
                 OnCantidadEbookChanged();
             }
@@ -128,7 +128,7 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<decimal> PrecioLibro {
             get {
                 return _PrecioLibro;
@@ -136,7 +136,7 @@ namespace LibreriaVirtual.Models {
             set {
                 OnPrecioLibroChanging(value);
                 ReportPropertyChanging("PrecioLibro");
-                _PrecioLibro = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PrecioLibro = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("PrecioLibro");
                 OnPrecioLibroChanged();
             }
@@ -148,7 +148,7 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<decimal> PrecioEbook {
             get {
                 return _PrecioEbook;
@@ -156,7 +156,7 @@ namespace LibreriaVirtual.Models {
             set {
                 OnPrecioEbookChanging(value);
                 ReportPropertyChanging("PrecioEbook");
-                _PrecioEbook = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PrecioEbook = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("PrecioEbook");
                 OnPrecioEbookChanged();
             }
@@ -169,15 +169,15 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LibreriaVirtualModel", "FK_PedidosDetalle_Libros", "Libros")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LibreriaVirtualModel", "FK_PedidosDetalle_Libros", "Libros")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public LibreriaVirtual.Models.Libros Libros {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Libros>("LibreriaVirtualModel.FK_PedidosDetalle_Libros", "Libros").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Libros>("LibreriaVirtualModel.FK_PedidosDetalle_Libros", "Libros").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Libros>("LibreriaVirtualModel.FK_PedidosDetalle_Libros", "Libros").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Libros>("LibreriaVirtualModel.FK_PedidosDetalle_Libros", "Libros").Value = value;
             }
         }
         /// <summary>
@@ -185,13 +185,13 @@ namespace LibreriaVirtual.Models {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<LibreriaVirtual.Models.Libros> LibrosReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<LibreriaVirtual.Models.Libros> LibrosReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Libros>("LibreriaVirtualModel.FK_PedidosDetalle_Libros", "Libros");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Libros>("LibreriaVirtualModel.FK_PedidosDetalle_Libros", "Libros");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LibreriaVirtual.Models.Libros>("LibreriaVirtualModel.FK_PedidosDetalle_Libros", "Libros", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LibreriaVirtual.Models.Libros>("LibreriaVirtualModel.FK_PedidosDetalle_Libros", "Libros", value);
                 }
             }
         }
@@ -199,15 +199,15 @@ namespace LibreriaVirtual.Models {
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LibreriaVirtualModel", "FK_PedidosDetalle_Pedidos", "Pedidos")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LibreriaVirtualModel", "FK_PedidosDetalle_Pedidos", "Pedidos")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public LibreriaVirtual.Models.Pedidos Pedidos {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Pedidos>("LibreriaVirtualModel.FK_PedidosDetalle_Pedidos", "Pedidos").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Pedidos>("LibreriaVirtualModel.FK_PedidosDetalle_Pedidos", "Pedidos").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Pedidos>("LibreriaVirtualModel.FK_PedidosDetalle_Pedidos", "Pedidos").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Pedidos>("LibreriaVirtualModel.FK_PedidosDetalle_Pedidos", "Pedidos").Value = value;
             }
         }
         /// <summary>
@@ -215,13 +215,13 @@ namespace LibreriaVirtual.Models {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<LibreriaVirtual.Models.Pedidos> PedidosReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<LibreriaVirtual.Models.Pedidos> PedidosReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Pedidos>("LibreriaVirtualModel.FK_PedidosDetalle_Pedidos", "Pedidos");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LibreriaVirtual.Models.Pedidos>("LibreriaVirtualModel.FK_PedidosDetalle_Pedidos", "Pedidos");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LibreriaVirtual.Models.Pedidos>("LibreriaVirtualModel.FK_PedidosDetalle_Pedidos", "Pedidos", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LibreriaVirtual.Models.Pedidos>("LibreriaVirtualModel.FK_PedidosDetalle_Pedidos", "Pedidos", value);
                 }
             }
         }

@@ -7,10 +7,10 @@ namespace LibreriaVirtual.obj.Debug.Models
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LibreriaVirtualModel", Name="Usuarios")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LibreriaVirtualModel", Name="Usuarios")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class Usuarios : global::System.Data.Objects.DataClasses.EntityObject
+    public class Usuarios : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -30,7 +30,7 @@ namespace LibreriaVirtual.obj.Debug.Models
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int IdUsuario
         {
@@ -43,7 +43,7 @@ namespace LibreriaVirtual.obj.Debug.Models
                 if (_IdUsuario != value)
                 {
                     ReportPropertyChanging("IdUsuario");
-                    _IdUsuario = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IdUsuario = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IdUsuario");
                 }
             }
@@ -53,7 +53,7 @@ namespace LibreriaVirtual.obj.Debug.Models
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Nombre
         {
@@ -64,7 +64,7 @@ namespace LibreriaVirtual.obj.Debug.Models
             set
             {
                 ReportPropertyChanging("Nombre");
-                _Nombre = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Nombre = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Nombre");
             }
         }
@@ -73,7 +73,7 @@ namespace LibreriaVirtual.obj.Debug.Models
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Apellidos
         {
@@ -84,7 +84,7 @@ namespace LibreriaVirtual.obj.Debug.Models
             set
             {
                 ReportPropertyChanging("Apellidos");
-                _Apellidos = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Apellidos = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Apellidos");
             }
         }
@@ -93,7 +93,7 @@ namespace LibreriaVirtual.obj.Debug.Models
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NombreUsuario
         {
@@ -104,7 +104,7 @@ namespace LibreriaVirtual.obj.Debug.Models
             set
             {
                 ReportPropertyChanging("NombreUsuario");
-                _NombreUsuario = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _NombreUsuario = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("NombreUsuario");
             }
         }
@@ -113,7 +113,7 @@ namespace LibreriaVirtual.obj.Debug.Models
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Password
         {
@@ -124,7 +124,7 @@ namespace LibreriaVirtual.obj.Debug.Models
             set
             {
                 ReportPropertyChanging("Password");
-                _Password = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Password = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Password");
             }
         }

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using LibreriaVirtual.Models;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace LibreriaVirtual.Controllers
 {
@@ -67,7 +67,7 @@ namespace LibreriaVirtual.Controllers
             if (ModelState.IsValid)
             {
                 db.Categorias.Attach(categoria);
-                db.ObjectStateManager.ChangeObjectState(categoria, System.Data.EntityState.Modified);
+                db.ObjectStateManager.ChangeObjectState(categoria, System.Data.Entity.EntityState.Modified);
                 db.SaveChanges();
             }
             return "";

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="LibreriaVirtual.MvcApplication" Language="C#" %>
