@@ -1,0 +1,12 @@
+<%@ Page Title="" Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage" %>
+
+<asp:Content ID="Content1" ContentPlaceHolderID="TitleContent" runat="server">
+    Inicio - Librería Virtual
+</asp:Content>
+
+<asp:Content ID="Content2" ContentPlaceHolderID="MainContent" runat="server">
+    <h2>Categorías</h2>
+    <% Html.RenderAction("GetCategorias"); %>
+    <h2>Novedades</h2>
+    <% Html.RenderAction("GetNovedades"); %>
+</asp:Content>
