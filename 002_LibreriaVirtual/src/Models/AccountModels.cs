@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Security;
@@ -34,6 +35,7 @@ namespace LibreriaVirtual.Models
         public string Email { get; set; }
 
         [Required(ErrorMessage = "La contraseña es obligatoria.")]
+        [ValidatePasswordLength]
         [DataType(DataType.Password)]
         [DisplayName("Contraseña")]
         public string Password { get; set; }
@@ -140,6 +142,28 @@ namespace LibreriaVirtual.Models
                 default:
                     return "Se ha producido un error desconocido. Compruebe los datos e inténtelo de nuevo.";
             }
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false, Inherited = true)]
+    public sealed class ValidatePasswordLengthAttribute : ValidationAttribute
+    {
+        private readonly int _minCharacters = Membership.Provider.MinRequiredPasswordLength;
+
+        public ValidatePasswordLengthAttribute()
+            : base("'{0}' debe tener al menos {1} caracteres.")
+        {
+        }
+
+        public override string FormatErrorMessage(string name)
+        {
+            return String.Format(ErrorMessageString, name, _minCharacters);
+        }
+
+        public override bool IsValid(object value)
+        {
+            string valueAsString = value as string;
+            return (valueAsString != null && valueAsString.Length >= _minCharacters);
         }
     }
     #endregion

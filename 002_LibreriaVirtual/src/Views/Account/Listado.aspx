@@ -1,0 +1,24 @@
+<%@ Page Title="" Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<System.Web.Security.MembershipUserCollection>" %>
+
+<asp:Content ID="Content1" ContentPlaceHolderID="TitleContent" runat="server">
+    Usuarios - Librería Virtual
+</asp:Content>
+
+<asp:Content ID="Content2" ContentPlaceHolderID="MainContent" runat="server">
+    <h2>Usuarios</h2>
+    <table>
+        <tr>
+            <th>Nombre de usuario</th>
+            <th>Correo electrónico</th>
+            <th></th>
+        </tr>
+    <% foreach (System.Web.Security.MembershipUser usuario in Model) { %>
+        <tr>
+            <td><%: usuario.UserName %></td>
+            <td><%: usuario.Email %></td>
+            <td><%: Html.ActionLink("Eliminar", "EliminarUsuario", new { UserName = usuario.UserName }) %></td>
+        </tr>
+    <% } %>
+    </table>
+    <p><%: Html.ActionLink("Volver a la administración", "InicioAdministracion") %></p>
+</asp:Content>
