@@ -48,4 +48,5 @@ trap 'exit 0' INT TERM
 (cd "$web" && exec fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:$fastcgi) &
 nginx -c "$run/nginx.conf" -p "$run" &
 echo "Librería Virtual en http://127.0.0.1:$puerto/"
-wait
+# Si uno de los dos termina, se para también el otro
+wait -n
