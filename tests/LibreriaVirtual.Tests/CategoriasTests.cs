@@ -32,7 +32,9 @@ namespace LibreriaVirtual.Tests
         private async Task<HttpClient> Administrador()
         {
             var cliente = sitio.NuevoCliente();
-            await CuentasTests.Registrar(cliente, "admin" + Guid.NewGuid().ToString("N").Substring(0, 8), "secreto1", "secreto1");
+            string nombre = "admin" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            await CuentasTests.Registrar(cliente, nombre, "secreto1", "secreto1");
+            sitio.Administrador(nombre);
             return cliente;
         }
 
@@ -66,33 +68,50 @@ namespace LibreriaVirtual.Tests
             Assert.Equal(id, await IdDe(admin, nombre + " y aventuras"));
         }
 
+        private static async Task<string> Eliminar(HttpClient cliente, long id)
+        {
+            var datos = new FormUrlEncodedContent(new Dictionary<string, string> { { "idCategoria", id.ToString() } });
+            return await (await cliente.PostAsync("Categorias/eliminarCategoria", datos)).Content.ReadAsStringAsync();
+        }
+
         [Fact]
-        public async Task EliminarCategoria_SeNiegaMientrasTengaLibros()
+        public async Task EliminarCategoria_SeNiegaMientrasTengaLibrosOSubcategorias()
         {
             var admin = await Administrador();
             string nombre = "Humor " + Guid.NewGuid().ToString("N").Substring(0, 8);
             long id = sitio.Categoria(nombre, 1);
             long idLibro = sitio.Libro("Tres sombreros de copa", "Miguel Mihura", id);
+            long idHija = sitio.Categoria(nombre + " absurdo", id);
 
-            string negado = await admin.GetStringAsync("Categorias/eliminarCategoria?idCategoria=" + id);
+            var porGet = await admin.GetAsync("Categorias/eliminarCategoria?idCategoria=" + id);
+            string conLibros = await Eliminar(admin, id);
             sitio.Sql("DELETE FROM Libros WHERE IdLibro = @p0", idLibro);
-            string eliminado = await admin.GetStringAsync("Categorias/eliminarCategoria?idCategoria=" + id);
+            string conHija = await Eliminar(admin, id);
+            string idTrasHija = await IdDe(admin, nombre);
+            await Eliminar(admin, idHija);
+            string eliminado = await Eliminar(admin, id);
 
-            Assert.Equal("No se puede eliminar porque tiene libros asociados.", negado);
+            Assert.Equal(System.Net.HttpStatusCode.NotFound, porGet.StatusCode);
+            Assert.Equal("No se puede eliminar porque tiene libros asociados.", conLibros);
+            Assert.DoesNotContain("Eliminado correctamente.", conHija);
+            Assert.Equal(id.ToString(), idTrasHija);
             Assert.Equal("Eliminado correctamente.", eliminado);
             Assert.Null(await IdDe(admin, nombre));
         }
 
         [Fact]
-        public async Task Create_SinSesionLlevaALogOnYNoCreaNada()
+        public async Task Create_SinSerAdministradorLlevaALogOnYNoCreaNada()
         {
-            var visitante = sitio.NuevoCliente();
+            var usuario = sitio.NuevoCliente();
+            await CuentasTests.Registrar(usuario, "lector" + Guid.NewGuid().ToString("N").Substring(0, 8), "secreto1", "secreto1");
             string nombre = "Anónima " + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-            string destino = await Crear(visitante, nombre, "1");
+            string sinSesion = await Crear(sitio.NuevoCliente(), nombre, "1");
+            string sinFuncion = await Crear(usuario, nombre, "1");
 
-            Assert.Equal("/Account/LogOn", destino);
-            Assert.Null(await IdDe(visitante, nombre));
+            Assert.Equal("/Account/LogOn", sinSesion);
+            Assert.Equal("/Account/LogOn", sinFuncion);
+            Assert.Null(await IdDe(usuario, nombre));
         }
     }
 }

@@ -38,14 +38,16 @@ namespace LibreriaVirtual.Tests
         }
 
         [Fact]
-        public async Task Register_IniciaSesionYMuestraElListado()
+        public async Task Register_CreaElUsuarioEIniciaSesion()
         {
+            var cliente = sitio.NuevoCliente();
             string nombre = NuevoNombre();
 
-            var respuesta = await Registrar(sitio.NuevoCliente(), nombre, "secreto1", "secreto1");
+            string pagina = await (await Registrar(cliente, nombre, "secreto1", "secreto1")).Content.ReadAsStringAsync();
+            sitio.Administrador(nombre);
 
-            Assert.Equal("/Account/Listado", respuesta.RequestMessage.RequestUri.AbsolutePath);
-            Assert.Contains("<td>" + nombre + "</td>", await respuesta.Content.ReadAsStringAsync());
+            Assert.Contains("<li>" + nombre + ":", pagina);
+            Assert.Contains("<td>" + nombre + "</td>", await cliente.GetStringAsync("Account/Listado"));
         }
 
         [Fact]
@@ -54,6 +56,7 @@ namespace LibreriaVirtual.Tests
             var cliente = sitio.NuevoCliente();
             string nombre = NuevoNombre(), corto = NuevoNombre();
             await Registrar(cliente, nombre, "secreto1", "secreto1");
+            sitio.Administrador(nombre);
 
             string distinta = await (await Registrar(sitio.NuevoCliente(), NuevoNombre(), "secreto1", "secreto2")).Content.ReadAsStringAsync();
             string demasiadoCorta = await (await Registrar(sitio.NuevoCliente(), corto, "abc", "abc")).Content.ReadAsStringAsync();
@@ -85,23 +88,34 @@ namespace LibreriaVirtual.Tests
             Assert.Contains("<h2>Administración</h2>", await externa.Content.ReadAsStringAsync());
         }
 
-        [Fact]
-        public async Task Listado_SoloConSesionYEliminarUsuarioLoQuita()
+        private static Task<HttpResponseMessage> Eliminar(HttpClient cliente, string nombre)
         {
-            var admin = sitio.NuevoCliente();
+            return Enviar(cliente, "Account/EliminarUsuario", "UserName", nombre);
+        }
+
+        [Fact]
+        public async Task Listado_YEliminarUsuario_SoloParaAdministradores()
+        {
+            HttpClient admin = sitio.NuevoCliente(), usuario = sitio.NuevoCliente();
             string nombre = NuevoNombre(), otro = NuevoNombre();
             await Registrar(admin, nombre, "secreto1", "secreto1");
-            await Registrar(sitio.NuevoCliente(), otro, "secreto1", "secreto1");
+            await Registrar(usuario, otro, "secreto1", "secreto1");
+            sitio.Administrador(nombre);
+            sitio.Administrador(otro);
 
             var anonimo = await sitio.NuevoCliente().GetAsync("Account/Listado");
-            string tras = await admin.GetStringAsync("Account/EliminarUsuario?UserName=" + otro);
-            await admin.GetAsync("Account/LogOff");
-            var cerrado = await admin.GetAsync("Account/Listado");
+            var porGet = await admin.GetAsync("Account/EliminarUsuario?UserName=" + otro);
+            string tras = await (await Eliminar(admin, otro)).Content.ReadAsStringAsync();
+            await Registrar(usuario, otro, "secreto1", "secreto1");
+            var listadoDelNuevo = await usuario.GetAsync("Account/Listado");
+            await Eliminar(usuario, nombre);
 
             Assert.Equal("/Account/LogOn", anonimo.RequestMessage.RequestUri.AbsolutePath);
+            Assert.Equal(HttpStatusCode.NotFound, porGet.StatusCode);
             Assert.Contains("<td>" + nombre + "</td>", tras);
             Assert.DoesNotContain(otro, tras);
-            Assert.Equal("/Account/LogOn", cerrado.RequestMessage.RequestUri.AbsolutePath);
+            Assert.Equal("/Account/LogOn", listadoDelNuevo.RequestMessage.RequestUri.AbsolutePath);
+            Assert.Contains("<td>" + nombre + "</td>", await admin.GetStringAsync("Account/Listado"));
         }
     }
 }

@@ -77,6 +77,12 @@ namespace LibreriaVirtual.Tests
             return Sql("INSERT INTO Categorias (Nombre, IdCategoriaPadre) VALUES (@p0, @p1)", nombre, idPadre);
         }
 
+        // Da al usuario la función Administrador, como indica el README
+        public void Administrador(string nombre)
+        {
+            Sql("INSERT INTO UsersInRoles (Username, Rolename, ApplicationName) VALUES (@p0, 'Administrador', '/')", nombre);
+        }
+
         public void Dispose()
         {
             Process.Start("kill", new[] { "-TERM", proceso.Id.ToString() }).WaitForExit();

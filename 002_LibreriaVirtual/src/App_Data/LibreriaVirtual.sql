@@ -72,5 +72,18 @@ CREATE TABLE Users (
     FailedPasswordAnswerAttemptCount INTEGER,
     FailedPasswordAnswerAttemptWindowStart DATETIME
 );
+-- Funciones del proveedor de funciones (SqliteRoleProvider de Mono): el rol Administrador
+CREATE TABLE Roles (
+    Rolename VARCHAR(255) NOT NULL,
+    ApplicationName VARCHAR(255) NOT NULL,
+    PRIMARY KEY (Rolename, ApplicationName)
+);
+CREATE TABLE UsersInRoles (
+    Username VARCHAR(255) NOT NULL,
+    Rolename VARCHAR(255) NOT NULL,
+    ApplicationName VARCHAR(255) NOT NULL,
+    PRIMARY KEY (Username, Rolename, ApplicationName)
+);
+INSERT INTO Roles (Rolename, ApplicationName) VALUES ('Administrador', '/');
 -- Raíz del árbol de categorías: sus hijas son las categorías principales
 INSERT INTO Categorias (IdCategoria, Nombre, IdCategoriaPadre) VALUES (1, 'Categorías', NULL);

@@ -22,7 +22,7 @@ namespace LibreriaVirtual.Controllers
 
             base.Initialize(requestContext);
         }
-        [Authorize]
+        [Authorize(Roles = "Administrador")]
         public ActionResult Listado()
         {
             try
@@ -35,7 +35,8 @@ namespace LibreriaVirtual.Controllers
                 return View(ex.ToString());
             }
         }
-        [Authorize]
+        [Authorize(Roles = "Administrador")]
+        [HttpPost]
         public ActionResult EliminarUsuario(string UserName)
         {
             bool resul= MembershipService.DeleteUser(UserName);

@@ -18,7 +18,7 @@ namespace LibreriaVirtual.Controllers
         {
             return View();
         }
-        [Authorize]
+        [Authorize(Roles = "Administrador")]
         public ActionResult Listado()
         {
             return View();
@@ -59,7 +59,7 @@ namespace LibreriaVirtual.Controllers
         //
         // POST: /Categorias/Save Categorias
          
-        [Authorize]
+        [Authorize(Roles = "Administrador")]
         [HttpPost]
         public string SaveCategoria(Categorias categoria)
         {
@@ -75,7 +75,7 @@ namespace LibreriaVirtual.Controllers
         //
         // POST: /Categorias/Create
 
-        [Authorize]
+        [Authorize(Roles = "Administrador")]
         [HttpPost]
         public string Create(Categorias categoria)
         {
@@ -84,7 +84,8 @@ namespace LibreriaVirtual.Controllers
             db.SaveChanges();
             return "";
         }
-        [Authorize]
+        [Authorize(Roles = "Administrador")]
+        [HttpPost]
         public string eliminarCategoria(int idCategoria)
         {
             string resul;

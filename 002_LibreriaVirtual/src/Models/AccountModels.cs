@@ -79,9 +79,16 @@ namespace LibreriaVirtual.Models
             return status;
         }
 
+        // El proveedor SQLite de Mono no borra los datos relacionados: las funciones del usuario se quitan aquí
         public bool DeleteUser(string userName)
         {
-            return _provider.DeleteUser(userName, true);
+            bool eliminado = _provider.DeleteUser(userName, true);
+            string[] funciones = Roles.GetRolesForUser(userName);
+            if (eliminado && funciones.Length > 0)
+            {
+                Roles.RemoveUserFromRoles(userName, funciones);
+            }
+            return eliminado;
         }
     }
 

@@ -16,7 +16,7 @@
         <tr>
             <td><%: usuario.UserName %></td>
             <td><%: usuario.Email %></td>
-            <td><%: Html.ActionLink("Eliminar", "EliminarUsuario", new { UserName = usuario.UserName }) %></td>
+            <td><% using (Html.BeginForm("EliminarUsuario", "Account")) { %><input type="hidden" name="UserName" value="<%: usuario.UserName %>" /><input type="submit" value="Eliminar" /><% } %></td>
         </tr>
     <% } %>
     </table>

@@ -53,7 +53,7 @@
                 peticion("POST", "/Categorias/SaveCategoria", "IdCategoria=" + categoria[0] + "&Nombre=" + encodeURIComponent(nombre.value) + "&IdCategoriaPadre=" + padre.value, leerCategorias);
             }));
             fila.insertCell(-1).appendChild(crearBoton("Eliminar", function () {
-                peticion("GET", "/Categorias/eliminarCategoria?idCategoria=" + categoria[0], null, function (mensaje) {
+                peticion("POST", "/Categorias/eliminarCategoria", "idCategoria=" + categoria[0], function (mensaje) {
                     document.getElementById("mensaje").textContent = mensaje;
                     leerCategorias();
                 });
