@@ -32,7 +32,7 @@ namespace LibreriaVirtual.Controllers
             }
             catch (Exception ex)
             {
-                return View(ex.ToString());
+                return Content(ex.ToString(), "text/plain");
             }
         }
         [Authorize(Roles = "Administrador")]
@@ -40,6 +40,7 @@ namespace LibreriaVirtual.Controllers
         public ActionResult EliminarUsuario(string UserName)
         {
             bool resul= MembershipService.DeleteUser(UserName);
+            if (!resul) { TempData["Error"] = "No se ha podido eliminar el usuario " + UserName + "."; }
             return RedirectToAction("Listado");
         }
         // **************************************

@@ -84,5 +84,14 @@ namespace LibreriaVirtual.Controllers
             return Json(results, JsonRequestBehavior.DenyGet);
         }
        
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -70,6 +70,10 @@ namespace LibreriaVirtual.Controllers
                 db.ObjectStateManager.ChangeObjectState(categoria, System.Data.Entity.EntityState.Modified);
                 db.SaveChanges();
             }
+            else
+            {
+                return "Los datos de la categoría no son válidos.";
+            }
             return "";
         }
         //
@@ -111,5 +115,13 @@ namespace LibreriaVirtual.Controllers
 
 
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

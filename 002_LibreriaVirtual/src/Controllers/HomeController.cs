@@ -49,7 +49,7 @@ namespace LibreriaVirtual.Controllers
         }
         public ActionResult getBusquedaLibro(string sBusqueda)
         {
-            sBusqueda = sBusqueda.Trim();
+            sBusqueda = (sBusqueda ?? "").Trim();
             List<Libros> lLibros = storeDB.Libros.Where(libro => libro.Titulo.Contains(sBusqueda) || libro.Autor.Contains(sBusqueda)).ToList();
             XmlDocument oXml = obtenerXML(lLibros);
             ContentResult cr = new ContentResult();
@@ -117,5 +117,13 @@ namespace LibreriaVirtual.Controllers
             return result.ToString();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                storeDB.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

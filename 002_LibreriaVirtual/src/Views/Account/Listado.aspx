@@ -6,6 +6,7 @@
 
 <asp:Content ID="Content2" ContentPlaceHolderID="MainContent" runat="server">
     <h2>Usuarios</h2>
+    <p><%: TempData["Error"] %></p>
     <table>
         <tr>
             <th>Nombre de usuario</th>

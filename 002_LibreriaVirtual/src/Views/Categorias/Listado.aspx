@@ -50,14 +50,16 @@
             fila.insertCell(-1).appendChild(nombre);
             fila.insertCell(-1).appendChild(padre);
             fila.insertCell(-1).appendChild(crearBoton("Guardar", function () {
-                peticion("POST", "/Categorias/SaveCategoria", "IdCategoria=" + categoria[0] + "&Nombre=" + encodeURIComponent(nombre.value) + "&IdCategoriaPadre=" + padre.value, leerCategorias);
+                peticion("POST", "/Categorias/SaveCategoria", "IdCategoria=" + categoria[0] + "&Nombre=" + encodeURIComponent(nombre.value) + "&IdCategoriaPadre=" + padre.value, mostrarMensaje);
             }));
             fila.insertCell(-1).appendChild(crearBoton("Eliminar", function () {
-                peticion("POST", "/Categorias/eliminarCategoria", "idCategoria=" + categoria[0], function (mensaje) {
-                    document.getElementById("mensaje").textContent = mensaje;
-                    leerCategorias();
-                });
+                peticion("POST", "/Categorias/eliminarCategoria", "idCategoria=" + categoria[0], mostrarMensaje);
             }));
+        }
+
+        function mostrarMensaje(mensaje) {
+            document.getElementById("mensaje").textContent = mensaje;
+            leerCategorias();
         }
 
         function leerCategorias() {
