@@ -5,7 +5,7 @@
 set -e
 cd "$(dirname "$0")"
 puerto=${1:-8080}
-web=$(cd "${2:-002_LibreriaVirtual/src}" && pwd)
+web=$(cd "${2:-LibreriaVirtual}" && pwd)
 fastcgi=$((puerto + 1))
 
 if [ ! -f "$web/App_Data/LibreriaVirtual.db" ]; then

@@ -25,7 +25,7 @@ namespace LibreriaVirtual.Tests
                 raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
             }
             carpeta = Path.Combine(Path.GetTempPath(), "libreria-" + Guid.NewGuid().ToString("N"));
-            Copiar(Path.Combine(raiz, "002_LibreriaVirtual", "src"), carpeta);
+            Copiar(Path.Combine(raiz, "LibreriaVirtual"), carpeta);
 
             int puerto = PuertoLibre();
             Url = "http://127.0.0.1:" + puerto + "/";
