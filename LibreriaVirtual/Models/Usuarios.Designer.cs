@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace LibreriaVirtual.obj.Debug.Models
+namespace LibreriaVirtual.Models
 {
     #region Entities
     
@@ -20,7 +20,7 @@ namespace LibreriaVirtual.obj.Debug.Models
         /// <param name="idUsuario">Initial value of the IdUsuario property.</param>
         public static Usuarios CreateUsuarios(int idUsuario)
         {
-            LibreriaVirtual.obj.Debug.Models.Usuarios usuarios = new LibreriaVirtual.obj.Debug.Models.Usuarios();
+            LibreriaVirtual.Models.Usuarios usuarios = new LibreriaVirtual.Models.Usuarios();
             usuarios.IdUsuario = idUsuario;
             return usuarios;
         }
