@@ -21,7 +21,7 @@ namespace LibreriaVirtual.Controllers
         [Authorize(Roles = "Administrador")]
         public ActionResult Listado()
         {
-            return View();
+            return View(db.Categorias.ToList());
         }
         //
         // GET: /Categorias/LibrosCategoria

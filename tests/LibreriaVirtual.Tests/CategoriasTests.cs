@@ -68,6 +68,18 @@ namespace LibreriaVirtual.Tests
             Assert.Equal(id, await IdDe(admin, nombre + " y aventuras"));
         }
 
+        [Fact]
+        public async Task Listado_LlevaElPadreDeCadaCategoria()
+        {
+            var admin = await Administrador();
+            long id = sitio.Categoria("Novela " + Guid.NewGuid().ToString("N").Substring(0, 8), 1);
+            long idHija = sitio.Categoria("Policiaca " + Guid.NewGuid().ToString("N").Substring(0, 8), id);
+
+            string pagina = await admin.GetStringAsync("Categorias/Listado");
+
+            Assert.Contains("\"" + idHija + "\": \"" + id + "\"", pagina);
+        }
+
         private static async Task<string> Eliminar(HttpClient cliente, long id)
         {
             var datos = new FormUrlEncodedContent(new Dictionary<string, string> { { "idCategoria", id.ToString() } });

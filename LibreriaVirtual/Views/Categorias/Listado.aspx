@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<System.Collections.Generic.IEnumerable<LibreriaVirtual.Models.Categorias>>" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="TitleContent" runat="server">
     Gestión de categorías - Librería Virtual
@@ -6,6 +6,9 @@
 
 <asp:Content ID="Content2" ContentPlaceHolderID="MainContent" runat="server">
     <script type="text/javascript">
+        // Padre de cada categoría, tal como estaba al servir la página; se actualiza al guardar
+        var padreDe = {<% foreach (var categoria in Model) { %> "<%= categoria.IdCategoria %>": "<%= categoria.IdCategoriaPadre %>",<% } %> };
+
         function peticion(metodo, url, datos, alTerminar) {
             var xhr = new XMLHttpRequest();
             xhr.open(metodo, url, true);
@@ -47,10 +50,16 @@
             nombre.type = "text";
             nombre.value = categoria[1];
             var padre = llenarSelect(document.createElement("select"), padres);
+            padre.value = padreDe[categoria[0]];
             fila.insertCell(-1).appendChild(nombre);
             fila.insertCell(-1).appendChild(padre);
             fila.insertCell(-1).appendChild(crearBoton("Guardar", function () {
-                peticion("POST", "/Categorias/SaveCategoria", "IdCategoria=" + categoria[0] + "&Nombre=" + encodeURIComponent(nombre.value) + "&IdCategoriaPadre=" + padre.value, mostrarMensaje);
+                peticion("POST", "/Categorias/SaveCategoria", "IdCategoria=" + categoria[0] + "&Nombre=" + encodeURIComponent(nombre.value) + "&IdCategoriaPadre=" + padre.value, function (mensaje) {
+                    if (mensaje == "") {
+                        padreDe[categoria[0]] = padre.value;
+                    }
+                    mostrarMensaje(mensaje);
+                });
             }));
             fila.insertCell(-1).appendChild(crearBoton("Eliminar", function () {
                 peticion("POST", "/Categorias/eliminarCategoria", "idCategoria=" + categoria[0], mostrarMensaje);
@@ -81,9 +90,9 @@
 
         function crearCategoria() {
             var nombre = document.getElementById("nombreNueva");
+            // La página se vuelve a pedir para conocer el padre de la nueva categoría
             peticion("POST", "/Categorias/Create", "Nombre=" + encodeURIComponent(nombre.value) + "&IdCategoriaPadre=" + document.getElementById("padreNueva").value, function () {
-                nombre.value = "";
-                leerCategorias();
+                location.reload();
             });
             return false;
         }
